@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace LansaRo
+{
+    /// <summary>
+    /// Класс с точкой входа в программу
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// Главная точка входа для приложения
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
