@@ -78,12 +78,12 @@ namespace LansaRo.Tests
         }
 
         /// <summary>
-        /// Запускает обработку изображений в текущем потоке и возвращает ее результат
+        /// Запускает обработку изображений в текущем потоке, закрывая ее сообщения, и возвращает ее результат
         /// </summary>
         private bool DoWork()
         {
             DoWorkEventArgs args = new DoWorkEventArgs(null);
-            Call("backgroundWorker_DoWork", args);
+            Answer(delegate { Call("backgroundWorker_DoWork", args); }, delegate { });
             return (bool)args.Result;
         }
 
@@ -254,10 +254,7 @@ namespace LansaRo.Tests
             Get<TextBox>("textImagesDirBox").Text = dir;
             Get<TextBox>("textResultsDirBox").Text = Path.Combine(dir, "out");
 
-            bool result = true;
-            Answer(delegate { result = DoWork(); }, delegate { });
-
-            Assert.IsFalse(result);
+            Assert.IsFalse(DoWork());
             CollectionAssert.AreEqual(new[] { "Предупреждение" }, titles);
         }
 
@@ -326,23 +323,27 @@ namespace LansaRo.Tests
         {
             Button buttonDo = Get<Button>("buttonDo");
             TextBox results = Get<TextBox>("textResultsDirBox");
-            ChooseSingleImage(MakeImage("a.png", 200, 100, false), "");
+            TextBox image = Get<TextBox>("textSingleImageBox");
+            TextBox images = Get<TextBox>("textImagesDirBox");
+            string missing = Path.Combine(dir, "missing");
+            ChooseSingleImage(missing, dir);
             Assert.IsFalse(buttonDo.Enabled);
-
-            results.Text = Path.Combine(dir, "out");
+            image.Text = MakeImage("a.png", 200, 100, false);
             Assert.IsTrue(buttonDo.Enabled);
-
-            Get<TextBox>("textSingleImageBox").Text = Path.Combine(dir, "missing.png");
+            results.Text = "";
+            Assert.IsFalse(buttonDo.Enabled);
+            results.Text = dir;
+            Assert.IsTrue(buttonDo.Enabled);
+            image.Text = missing;
             Assert.IsFalse(buttonDo.Enabled);
 
             Get<RadioButton>("radioImagesDirButton").Checked = true;
-            Get<TextBox>("textImagesDirBox").Text = dir;
-            Assert.IsTrue(buttonDo.Enabled);
-
-            Get<TextBox>("textImagesDirBox").Text = Path.Combine(dir, "missing");
+            images.Text = missing;
+            results.Text = missing;
             Assert.IsFalse(buttonDo.Enabled);
-
-            results.Text = "";
+            images.Text = dir;
+            Assert.IsTrue(buttonDo.Enabled);
+            images.Text = missing;
             Assert.IsFalse(buttonDo.Enabled);
         }
 
@@ -354,14 +355,12 @@ namespace LansaRo.Tests
         {
             string text = Path.Combine(dir, "text.png");
             File.WriteAllText(text, "не изображение");
-            bool[] results = new bool[2];
 
             ChooseSingleImage(MakeImage("a.png", 200, 100, false), Path.Combine(text, "out"));
-            Answer(delegate { results[0] = DoWork(); }, delegate { });
+            Assert.IsFalse(DoWork());
             ChooseSingleImage(text, Path.Combine(dir, "out"));
-            Answer(delegate { results[1] = DoWork(); }, delegate { });
+            Assert.IsFalse(DoWork());
 
-            CollectionAssert.AreEqual(new[] { false, false }, results);
             CollectionAssert.AreEqual(new[] { "Ошибка", "Ошибка" }, titles);
             Assert.IsEmpty(Directory.GetFiles(Path.Combine(dir, "out")));
         }
