@@ -68,22 +68,13 @@ namespace LansaRo.Tests
         }
 
         /// <summary>
-        /// Вызывает закрытый обработчик события главной формы
-        /// </summary>
-        /// <param name="name">Имя обработчика</param>
-        /// <param name="args">Параметры события</param>
-        private void Call(string name, EventArgs args)
-        {
-            typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, args });
-        }
-
-        /// <summary>
         /// Запускает обработку изображений в текущем потоке, закрывая ее сообщения, и возвращает ее результат
         /// </summary>
         private bool DoWork()
         {
             DoWorkEventArgs args = new DoWorkEventArgs(null);
-            Answer(delegate { Call("backgroundWorker_DoWork", args); }, delegate { });
+            MethodInfo doWork = typeof(MainForm).GetMethod("backgroundWorker_DoWork", BindingFlags.NonPublic | BindingFlags.Instance);
+            Answer(delegate { doWork.Invoke(form, new object[] { form, args }); }, delegate { });
             return (bool)args.Result;
         }
 
@@ -173,6 +164,18 @@ namespace LansaRo.Tests
         }
 
         /// <summary>
+        /// Выбирает обработку директории изображений и результирующую директорию
+        /// </summary>
+        /// <param name="images">Директория изображений</param>
+        /// <param name="resultsDir">Результирующая директория</param>
+        private void ChooseImagesDir(string images, string resultsDir)
+        {
+            Get<RadioButton>("radioImagesDirButton").Checked = true;
+            Get<TextBox>("textImagesDirBox").Text = images;
+            Get<TextBox>("textResultsDirBox").Text = resultsDir;
+        }
+
+        /// <summary>
         /// Запуск: главное окно "ObtaLia Imager" со значком из ресурсов
         /// </summary>
         [Test]
@@ -234,9 +237,7 @@ namespace LansaRo.Tests
             File.Move(MakeImage("a.png", 2000, 100, false), Path.Combine(images, "a.png"));
             File.Move(MakeImage("b.png", 200, 100, false), Path.Combine(images, "b.png"));
             File.WriteAllText(Path.Combine(images, "notes.txt"), "не изображение");
-            Get<RadioButton>("radioImagesDirButton").Checked = true;
-            Get<TextBox>("textImagesDirBox").Text = images;
-            Get<TextBox>("textResultsDirBox").Text = results;
+            ChooseImagesDir(images, results);
 
             Assert.IsTrue(DoWork());
             CollectionAssert.AreEquivalent(new[] { "a.jpg", "b.png" }, Array.ConvertAll(Directory.GetFiles(results), Path.GetFileName));
@@ -250,9 +251,7 @@ namespace LansaRo.Tests
         public void FolderWithoutImagesWarnsAndFails()
         {
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "не изображение");
-            Get<RadioButton>("radioImagesDirButton").Checked = true;
-            Get<TextBox>("textImagesDirBox").Text = dir;
-            Get<TextBox>("textResultsDirBox").Text = Path.Combine(dir, "out");
+            ChooseImagesDir(dir, Path.Combine(dir, "out"));
 
             Assert.IsFalse(DoWork());
             CollectionAssert.AreEqual(new[] { "Предупреждение" }, titles);
@@ -337,9 +336,7 @@ namespace LansaRo.Tests
             image.Text = missing;
             Assert.IsFalse(buttonDo.Enabled);
 
-            Get<RadioButton>("radioImagesDirButton").Checked = true;
-            images.Text = missing;
-            results.Text = missing;
+            ChooseImagesDir(missing, missing);
             Assert.IsFalse(buttonDo.Enabled);
             images.Text = dir;
             Assert.IsTrue(buttonDo.Enabled);
