@@ -39,6 +39,7 @@ namespace LansaRo.Tests
         [SetUp]
         public void SetUp()
         {
+            Control.CheckForIllegalCrossThreadCalls = true;
             form = new MainForm();
             form.Show();
             dir = Path.Combine(Path.GetTempPath(), "lansaro-" + Guid.NewGuid().ToString("N"));
@@ -76,6 +77,25 @@ namespace LansaRo.Tests
             MethodInfo doWork = typeof(MainForm).GetMethod("backgroundWorker_DoWork", BindingFlags.NonPublic | BindingFlags.Instance);
             Answer(delegate { doWork.Invoke(form, new object[] { form, args }); }, delegate { });
             return (bool)args.Result;
+        }
+
+        /// <summary>
+        /// Нажимает "Преобразовать", проверяет, что кнопка сразу стала недоступной, и ждет окончания фоновой обработки, закрывая ее сообщения
+        /// </summary>
+        private void Convert()
+        {
+            Button buttonDo = Get<Button>("buttonDo");
+            Answer(delegate
+            {
+                buttonDo.PerformClick();
+                Assert.IsFalse(buttonDo.Enabled);
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (!buttonDo.Enabled && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }, delegate { });
         }
 
         /// <summary>
@@ -196,16 +216,7 @@ namespace LansaRo.Tests
             ChooseSingleImage(MakeImage("wide.png", 3000, 1000, false), results);
             Assert.IsTrue(Get<Button>("buttonDo").Enabled);
 
-            Answer(delegate
-            {
-                Get<Button>("buttonDo").PerformClick();
-                DateTime end = DateTime.Now.AddSeconds(60);
-                while (!titles.Contains("Операция успешна") && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }, delegate { });
+            Convert();
 
             CollectionAssert.AreEqual(new[] { "Сообщение", "Операция успешна" }, titles);
             Assert.AreEqual(new Size(1600, 533), SizeOf(Path.Combine(results, "wide.jpg")));
@@ -245,16 +256,23 @@ namespace LansaRo.Tests
         }
 
         /// <summary>
-        /// Директория без изображений: предупреждение и неуспешный результат
+        /// Директория без изображений: предупреждение фоновой обработки и сброс полосы прогресса; исчезнувшая директория: сообщение об ошибке
         /// </summary>
         [Test]
-        public void FolderWithoutImagesWarnsAndFails()
+        public void FolderWithoutImagesWarnsAndMissingFolderGivesError()
         {
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "не изображение");
+            string images = Path.Combine(dir, "in");
+            Directory.CreateDirectory(images);
             ChooseImagesDir(dir, Path.Combine(dir, "out"));
 
-            Assert.IsFalse(DoWork());
-            CollectionAssert.AreEqual(new[] { "Предупреждение" }, titles);
+            Convert();
+            ChooseImagesDir(images, Path.Combine(dir, "out"));
+            Directory.Delete(images);
+            Convert();
+
+            CollectionAssert.AreEqual(new[] { "Сообщение", "Предупреждение", "Сообщение", "Ошибка" }, titles);
+            Assert.AreEqual(0, Get<ProgressBar>("progressBar").Value);
         }
 
         /// <summary>
@@ -275,7 +293,7 @@ namespace LansaRo.Tests
         }
 
         /// <summary>
-        /// Изображение в пределах всех ограничений копируется без изменений под своим расширением
+        /// Изображение в пределах всех ограничений копируется без изменений под своим расширением, в том числе повторно и в его же директорию
         /// </summary>
         [Test]
         public void ImageWithinAllLimitsIsCopiedUnchanged()
@@ -284,6 +302,9 @@ namespace LansaRo.Tests
             string results = Path.Combine(dir, "out");
             ChooseSingleImage(source, results);
 
+            Assert.IsTrue(DoWork());
+            Assert.IsTrue(DoWork());
+            ChooseSingleImage(source, dir);
             Assert.IsTrue(DoWork());
             CollectionAssert.AreEqual(new[] { "small.png" }, Array.ConvertAll(Directory.GetFiles(results), Path.GetFileName));
             CollectionAssert.AreEqual(File.ReadAllBytes(source), File.ReadAllBytes(Path.Combine(results, "small.png")));

@@ -319,6 +319,9 @@ namespace LansaRo
             {
                 MessageBox.Show(this, "Все результирующие (обработанные) файлы после преобразования будут иметь формат JPEG, если их размер был уменьшен.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                // делаем недоступной кнопку "Обработать"
+                buttonDo.Enabled = false;
+
                 backgroundWorker.RunWorkerAsync();
             }
         }
@@ -330,9 +333,6 @@ namespace LansaRo
         /// <param name="e">Параметры события</param>
         private void backgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // делаем недоступной кнопку "Обработать"
-            buttonDo.Enabled = false;
-
             // изначально результат обработки - успех
             e.Result = true;
 
@@ -345,7 +345,7 @@ namespace LansaRo
                 }
                 catch
                 {
-                    MessageBox.Show(this, "Не удается создать результирующую директорию.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Invoke((MethodInvoker)delegate { MessageBox.Show(this, "Не удается создать результирующую директорию.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                     e.Result = false;
                     return;
                 }
@@ -359,7 +359,7 @@ namespace LansaRo
             {
                 try
                 {
-                    Image.FromFile(textSingleImageBox.Text);
+                    Image.FromFile(textSingleImageBox.Text).Dispose();
 
                     filesOfImagesForOperation.Add(textSingleImageBox.Text);
 
@@ -369,7 +369,7 @@ namespace LansaRo
                 }
                 catch
                 {
-                    MessageBox.Show(this, "Указанный файл не является файлом изображения либо изображение имеет неверный формат или не поддерживается.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Invoke((MethodInvoker)delegate { MessageBox.Show(this, "Указанный файл не является файлом изображения либо изображение имеет неверный формат или не поддерживается.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                 }
             }
             else // иначе получаем все файлы изображений из определенной директории, и добавляем в список обработки те файлы, которые являются файлами изображений и имеют формат, который поддерживается нашей библиотекой работы с изображениями
@@ -384,7 +384,7 @@ namespace LansaRo
                     try
                     {
                         // определяем, является ли файл изображением
-                        Image.FromFile(file);
+                        Image.FromFile(file).Dispose();
                         // добавляем в список обработки файл, если он является изображением
                         filesOfImagesForOperation.Add(file);
                         GC.Collect();
@@ -398,7 +398,7 @@ namespace LansaRo
                 // если в списке обработки изображений нет ни одного файла, то выводим сообщение об этом
                 if (filesOfImagesForOperation.Count == 0)
                 {
-                    MessageBox.Show(this, "В указанной директории нет ни одного файла изображения или форматы изображений из данной директории не поддерживаются.", "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Invoke((MethodInvoker)delegate { MessageBox.Show(this, "В указанной директории нет ни одного файла изображения или форматы изображений из данной директории не поддерживаются.", "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Warning); });
                 }
             }
 
@@ -419,7 +419,7 @@ namespace LansaRo
 
                 if (encoder == null)
                 {
-                    MessageBox.Show(this, "В системе не удается найти кодировщик для формата JPEG.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Invoke((MethodInvoker)delegate { MessageBox.Show(this, "В системе не удается найти кодировщик для формата JPEG.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                     e.Result = false;
                     return;
                 }
@@ -446,7 +446,7 @@ namespace LansaRo
                     try
                     {
                         // загружаем изображение для обработки
-                        Image srcImg = Image.FromFile(fileName);
+                        Image srcImg = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName)));
 
                         // размеры изображения
                         Size resultSize = srcImg.Size;
@@ -504,7 +504,10 @@ namespace LansaRo
                                 resultFileName = Path.ChangeExtension(resultFileName, Path.GetExtension(fileName));
 
                                 // копируем изображение без изменений
-                                File.Copy(fileName, resultFileName);
+                                if (!string.Equals(Path.GetFullPath(fileName), Path.GetFullPath(resultFileName), StringComparison.OrdinalIgnoreCase))
+                                {
+                                    File.Copy(fileName, resultFileName, true);
+                                }
                             }
                         }
 
@@ -548,11 +551,16 @@ namespace LansaRo
 
                             // сохраняем 
                             resultThumbImg.Save(resultFileName, encoder, encoderParams);
+                            resultThumbImg.Dispose();
                         }
+
+                        // освобождаем ресурсы изображений
+                        resultImg.Dispose();
+                        srcImg.Dispose();
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(this, "Произошла ошибка при обработке файла " + Path.GetFileName(fileName) + ". Подробности:\r\n" + ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Invoke((MethodInvoker)delegate { MessageBox.Show(this, "Произошла ошибка при обработке файла " + Path.GetFileName(fileName) + ". Подробности:\r\n" + ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                         e.Result = false;
                         break;
                     }
@@ -591,12 +599,17 @@ namespace LansaRo
             buttonDo.Enabled = true;
 
             // если обработка прошла успешно, то выводим сообщение об успешном окончании обработки
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 MessageBox.Show(this, "Обработка завершена.", "Операция успешна", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
+                if (e.Error != null)
+                {
+                    MessageBox.Show(this, "Произошла ошибка при обработке. Подробности:\r\n" + e.Error.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
                 progressBar.Value = 0;
             }
         }
