@@ -46,8 +46,8 @@ namespace LansaRo
             double newWidth = width;
             double newHeight = height;
 
-            double wRatio = (double)width / (double)size.Width;
-            double hRatio = (double)height / (double)size.Height;
+            double wRatio = (double)width / size.Width;
+            double hRatio = (double)height / size.Height;
 
             // защита от пустых результирующих длин сторон изображения
             if (height == 0)
@@ -90,8 +90,8 @@ namespace LansaRo
             double newWidth = width;
             double newHeight = height;
 
-            double wRatio = (double)width / (double)srcSize.Width;
-            double hRatio = (double)height / (double)srcSize.Height;
+            double wRatio = (double)width / srcSize.Width;
+            double hRatio = (double)height / srcSize.Height;
 
             // защита от пустой ширины
             if (height == 0)
@@ -119,9 +119,9 @@ namespace LansaRo
             int resultHeight = newImageSize.Height;
 
             // получаем смещение ширины изображения, если приращение изображения было определено по ширине
-            int offsetWidth = isWMinRatio ? 0 : (int)Math.Floor((double)(newWidth - resultWidth) / 2);
+            int offsetWidth = isWMinRatio ? 0 : (int)Math.Floor((newWidth - resultWidth) / 2);
             // получаем смещение высоты изображения, если приращение изображения было определено по высоте
-            int offsetHeight = !isWMinRatio ? 0 : (int)Math.Floor((double)(newHeight - resultHeight) / 2);
+            int offsetHeight = !isWMinRatio ? 0 : (int)Math.Floor((newHeight - resultHeight) / 2);
 
             // создаем изображение
             Bitmap resultImage = new Bitmap((int)newWidth, (int)newHeight, PixelFormat.Format24bppRgb);
